@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class BtnDisableComponent : MonoBehaviour {
+
+	public MonoBehaviour component;
+
+	public BtnDisableComponent() {
+	}
+	public void OnPress(bool isDown){
+		// Acts on release only, so one click disables the component once.
+		if (!isDown){
+			component.enabled = false;
+		}
+	}
+}
