@@ -21,7 +21,7 @@ public class UI_Race : MonoBehaviour
 	private RaceControls raceController;
 	
 	/// <summary>
-	/// These statics outlive a scene reload, so raceOver and openUI carry over unless reset.
+	/// These statics outlive a scene reload, so Start resets raceOver and openUI.
 	/// </summary>
 	public static bool raceOver;
 	public static float raceTime;
@@ -33,6 +33,7 @@ public class UI_Race : MonoBehaviour
 	void Start () 
 	{
 		raceController = GetComponent<RaceControls>();
+		raceOver = openUI = false;
 		
 		startPosition = racer.transform.position;
 		startRotation = racer.transform.eulerAngles;
