@@ -138,16 +138,17 @@ public class PopUpWindow : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Returns 4 while the question is open and 0 when an answer closes it; the next call returns 1 if
+	/// Returns 4 while the question is open and 0 when an answer is pressed; the next call returns 1 if
 	/// that answer was answers[correct], else 2.
 	/// </summary>
 	public int ShowQuestion(string question, string[] answers, int correct)
 	{
+		// The pop-up closes once it has told the result, so no tap in between opens another question.
 		if(answer >= 0)
 		{
 			int result = answer == correct ? 1 : 2;
 			answer = -1;
-			return result;
+			return Close(result);
 		}
 		
 		Open();
@@ -160,7 +161,7 @@ public class PopUpWindow : MonoBehaviour
 			if(Pressed(Choice(i + 1), answers[i]))
 			{
 				answer = i;
-				return Close(0);
+				return 0;
 			}
 		}
 		
