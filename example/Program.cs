@@ -33,75 +33,46 @@ public static class Program
 	{
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		string rest = line.Substring(words[0].Length).Trim();
+		// The numbers that follow the command word; null when one of them isn't a number.
 		float[] numbers = new float[words.Length - 1];
-		bool allNumbers = true;
 		for (int i = 1; i < words.Length; i++)
 		{
-			allNumbers &= float.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out numbers[i - 1]);
+			if (!float.TryParse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture, out numbers[i - 1]))
+			{
+				numbers = null;
+				break;
+			}
 		}
 		KeyCode key;
 		switch (words[0])
 		{
-			case "frames":
-				if (!allNumbers || numbers.Length != 1 || numbers[0] < 0)
-				{
-					return false;
-				}
+			case "frames" when numbers?.Length == 1 && numbers[0] >= 0:
 				for (int i = 0; i < (int)numbers[0]; i++)
 				{
 					Player.Frame();
 					Thread.Sleep(20);
 				}
 				return true;
-			case "click":
-				if (!allNumbers || numbers.Length != 2)
-				{
-					return false;
-				}
+			case "click" when numbers?.Length == 2:
 				Player.Click(numbers[0], numbers[1]);
 				break;
-			case "drag":
-				if (!allNumbers || numbers.Length != 3 || numbers[0] < 0 || numbers[0] > 2)
-				{
-					return false;
-				}
+			case "drag" when numbers?.Length == 3 && numbers[0] >= 0 && numbers[0] <= 2:
 				Player.Drag((int)numbers[0], numbers[1], numbers[2]);
 				break;
-			case "scroll":
-				if (!allNumbers || numbers.Length != 1)
-				{
-					return false;
-				}
+			case "scroll" when numbers?.Length == 1:
 				Player.Scroll(numbers[0]);
 				break;
-			case "touch":
-				if (!allNumbers || numbers.Length != 3)
-				{
-					return false;
-				}
+			case "touch" when numbers?.Length == 3:
 				Player.Finger((int)numbers[0], numbers[1], numbers[2]);
 				break;
-			case "lift":
-				if (!allNumbers || numbers.Length != 1)
-				{
-					return false;
-				}
+			case "lift" when numbers?.Length == 1:
 				Player.Lift((int)numbers[0]);
 				break;
-			case "hold":
-			case "release":
-				if (!Enum.TryParse(rest, true, out key) || !Enum.IsDefined(key))
-				{
-					return false;
-				}
-				if (words[0] == "hold")
-				{
-					Player.Hold(key);
-				}
-				else
-				{
-					Player.Release(key);
-				}
+			case "hold" when Enum.TryParse(rest, true, out key) && Enum.IsDefined(key):
+				Player.Hold(key);
+				break;
+			case "release" when Enum.TryParse(rest, true, out key) && Enum.IsDefined(key):
+				Player.Release(key);
 				break;
 			case "type":
 				Player.Type(rest);
