@@ -110,7 +110,8 @@ namespace UnityEngine
 				{
 					if (Math.Abs(origin[axis] - center[axis]) > half[axis])
 					{
-						far = -1;
+						distance = 0;
+						return false;
 					}
 					continue;
 				}

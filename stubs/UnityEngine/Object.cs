@@ -141,7 +141,6 @@ namespace UnityEngine
 		public string tag
 		{
 			get { return gameObject.tag; }
-			set { gameObject.tag = value; }
 		}
 
 		public AudioSource audio
