@@ -253,10 +253,11 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// Posts the form in the background on a connection of its own; error is null on success.
+	/// Posts the form in the background; error is null on success.
 	/// </summary>
 	public class WWW
 	{
+		static readonly HttpClient client = new HttpClient();
 		volatile bool done;
 
 		public string error { get; private set; }
@@ -271,7 +272,6 @@ namespace UnityEngine
 		{
 			Task.Run(async () =>
 			{
-				using HttpClient client = new HttpClient();
 				try
 				{
 					HttpResponseMessage response = await client.PostAsync(url, new FormUrlEncodedContent(form.fields));
