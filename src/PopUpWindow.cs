@@ -249,7 +249,7 @@ public class PopUpWindow : MonoBehaviour
 		
 		for(int i = 0; i < emptyMessages.Length; i++)
 		{
-			if(formFields[i] == string.Empty || formFields[i] == texts[i + 1])
+			if(FieldEmpty(i, texts))
 			{
 				return Language.GetText(emptyMessages[i]);
 			}
@@ -260,7 +260,7 @@ public class PopUpWindow : MonoBehaviour
 			return Language.GetText(21);
 		}
 		
-		if(formFields[6] == string.Empty || formFields[6] == texts[7])
+		if(FieldEmpty(6, texts))
 		{
 			return Language.GetText(19);
 		}
@@ -271,6 +271,11 @@ public class PopUpWindow : MonoBehaviour
 		}
 		
 		return string.Empty;
+	}
+	
+	bool FieldEmpty(int field, string[] texts)
+	{
+		return formFields[field] == string.Empty || formFields[field] == texts[field + 1];
 	}
 	
 	/// <summary>
