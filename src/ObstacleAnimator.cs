@@ -28,16 +28,16 @@ public class ObstacleAnimator : MonoBehaviour {
 		if(reverseDirection){
 			// Lerp covers only a fraction of the remaining gap each step and never reaches the
 			// target. In FixedUpdate, deltaTime is the fixed step, e.g. 0.02 × 1 = 2% per step.
-			// The switch margin is a fixed 2 units, not scaled by yDistance.
+			// The switch margin is a fifth of yDistance.
 			y=Mathf.Lerp(y,endPosition.y,Time.deltaTime*speedTime);
-			if(y>endPosition.y-2)
+			if(y>endPosition.y-yDistance*0.2f)
 			{
 				reverseDirection	=	false;
 				
 			}
 		}else{
 			y=Mathf.Lerp(y,startPosition.y,Time.deltaTime*speedTime);
-			if(y<startPosition.y+2)
+			if(y<startPosition.y+yDistance*0.2f)
 			{
 				reverseDirection	=	true;
 				

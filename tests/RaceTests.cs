@@ -80,5 +80,18 @@ public class RaceTests : Play
 			Player.Frame();
 		}
 		Assert.True(frames < 500);
+
+		// One with the default distance of 2 travels most of it before it turns.
+		Transform small = new GameObject("SmallObstacle").AddComponent<ObstacleAnimator>().transform;
+		frames = 0;
+		while (small.position.y <= 1.5f && frames++ < 500)
+		{
+			Player.Frame();
+		}
+		while (small.position.y >= 0.5f && frames++ < 500)
+		{
+			Player.Frame();
+		}
+		Assert.True(frames < 500);
 	}
 }
