@@ -119,8 +119,8 @@ public enum Country{Danish,Norwegian,Swedeish}
 							  "E-post måste fyllas"}[(int)language];	
 		
 			texts[21]=new string[]{"E-mail udfyldt forkert",
-							  "E-postadresse må utfylles",
-							  "E-post måste fyllas"}[(int)language];	
+							  "E-postadresse er fylt ut feil",
+							  "E-post ifylld felaktigt"}[(int)language];	
 		
 		texts[22]=new string[]{"By skal udfyldes",
 							  "Poststed må utfylles",
@@ -144,7 +144,7 @@ public enum Country{Danish,Norwegian,Swedeish}
 		
 		texts[27]=new string[]{"Vent venligst...",
 							  "Vennligst vent...",
-							  "Vent venligst..."}[(int)language];	
+							  "Var god vänta..."}[(int)language];	
 		
 		texts[28]=new string[]{"Tak for din tilmelding",
 							  "Takk for din påmelding!",
