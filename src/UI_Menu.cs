@@ -71,7 +71,7 @@ public class UI_Menu : MonoBehaviour
 					layoutInfoButton = new Rect(    width  -	height * 0.20f,                        										  height * 0.80f,     height * 0.20f, height * 0.20f);
 				   // The race button keeps the 777 by 264 image aspect, sized from 24.5 percent of
 				   // screen height.
-				   layoutRaceButton = new Rect(width * 0.5f -	height * 0.245f/264.0f * 777.0f * 0.5f,                       height * 0.53f,     height * 0.24f/264.0f * 777.0f, height * 0.245f);
+				   layoutRaceButton = new Rect(width * 0.5f -	height * 0.245f/264.0f * 777.0f * 0.5f,                       height * 0.53f,     height * 0.245f/264.0f * 777.0f, height * 0.245f);
 			  layoutQuestionButton = new Rect(width * 0.5f -	height * 0.245f/264.0f * 777.0f * 0.5f,                       height * 0.75f,     height * 0.245f/264.0f * 777.0f, height * 0.245f); 
 	
 	// The info guide opens automatically only on the first launch; the stored flag suppresses it
@@ -101,7 +101,7 @@ public class UI_Menu : MonoBehaviour
 					
 			// While a popup is open, buttons are drawn as inert boxes so taps can't reach the menu
 			// behind it.
-			if(popUpWindow.popUpDeActive && GUI.Button(layoutRaceButton, "SPIL", raceStyle))
+			if(popUpWindow.popUpDeActive && GUI.Button(layoutRaceButton, "SPEL", raceStyle))
 			{			
 				activeGame = true;
 			}

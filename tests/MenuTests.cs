@@ -26,7 +26,7 @@ public class MenuTests : Play
 		Tap(770, 640);
 		Player.Frames(2);
 		Assert.Equal(0, Application.loadedLevel);
-		Assert.True(Drew("Button \"SPIL\""));
+		Assert.True(Drew("Button \"SPEL\""));
 	}
 
 	[Fact]
