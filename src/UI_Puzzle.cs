@@ -44,23 +44,23 @@ public class UI_Puzzle : MonoBehaviour
 		questions[8] = GameObject.FindGameObjectWithTag("QL4");
 		questions[9] = GameObject.FindGameObjectWithTag("QL5");
 		
-		int fontFloat = 1;
+		int fontScale = 1;
 		
 		if(Screen.height < 600)
 		{
-			fontFloat = 1;
+			fontScale = 1;
 		}
 		else if(Screen.height < 1200)
 		{
-			fontFloat = 2;
+			fontScale = 2;
 		}
 		else if(Screen.height < 2000)
 		{
 			// Text size doubles to 68 at this tier instead of tripling like the menu.
-			fontFloat = 4;
+			fontScale = 4;
 		}
 		
-		textStyle.fontSize = (int)(17 * fontFloat);
+		textStyle.fontSize = 17 * fontScale;
 		
 	}
 	
