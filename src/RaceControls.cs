@@ -81,8 +81,7 @@ public class RaceControls : MonoBehaviour {
 			}
 			// Positive when the finger is right of center, limited to ±joystickBorder. Width 1000:
 			// border 80, touch at 950 gives 75, touch at 700 gives -80.
-			float offsetXPos = -Mathf.Clamp(joystickCenter.x-touchX, -joystickBorder, joystickBorder);
-			RacerTurning = offsetXPos;
+			RacerTurning = -Mathf.Clamp(joystickCenter.x-touchX, -joystickBorder, joystickBorder);
 		} else {
 			joystickOffset = new Rect(0, 0, 0, 0);
 			RacerTurning = 0;
