@@ -4,8 +4,6 @@ public class BtnDisableComponent : MonoBehaviour {
 
 	public MonoBehaviour component;
 
-	public BtnDisableComponent() {
-	}
 	public void OnPress(bool isDown){
 		// Acts on release only, so one click disables the component once.
 		if (!isDown){

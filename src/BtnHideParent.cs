@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class BtnHideParent : MonoBehaviour
 {
-	public BtnHideParent ()
-	{
-	}
-
 	public void OnPress(bool isDown){
 		if (!isDown){
 			// Deactivates the parent object, which hides this button along with its panel.

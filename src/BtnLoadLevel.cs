@@ -7,8 +7,6 @@ public class BtnLoadLevel : MonoBehaviour {
 	public int id;
 	public GameObject loadingScreen;
 
-	public BtnLoadLevel() {
-	}
 	public void OnPress(bool isDown){
 		if (!isDown){
 			loadingScreen.SetActive(true);

@@ -7,10 +7,6 @@ public class BtnNextText : MonoBehaviour
 		UISprite sprite;
 		public bool next = true;
 
-		public BtnNextText ()
-		{
-		}
-
 		void Awake() {
 			sprite = gameObject.GetComponent<UISprite> ();
 		}

@@ -10,8 +10,6 @@ public class BtnOpenPop : MonoBehaviour {
 	public bool swedishDirectLoad;
 	public int levelID;
 
-	public BtnOpenPop() {
-	}
 	public void OnPress(bool isDown){
 		if (!isDown){
 			// With swedishDirectLoad set, Swedish players skip the popup and load levelID

@@ -3,8 +3,6 @@ using UnityEngine;
 
 public class BtnOpenWebsite : MonoBehaviour {
 
-	public BtnOpenWebsite() {
-	}
 	public void OnPress(bool isDown){
 		// Opens on release only, so one click launches the browser once.
 		if (!isDown){

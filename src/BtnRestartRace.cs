@@ -4,8 +4,6 @@ public class BtnRestartRace : MonoBehaviour {
 
 	public UI_Race raceController;
 
-	public BtnRestartRace() {
-	}
 	public void OnPress(bool isDown){
 		// Restarts on release, not on press, like the other menu buttons.
 		if (!isDown){

@@ -6,8 +6,6 @@ public class GetText : MonoBehaviour {
 	public int textID;
 	int state;
 
-	public GetText() {
-	}
 	void Start() {
 		// Polled every frame, but the label is rewritten only when the text state changes.
 		if (state != Language.updateTextState) {

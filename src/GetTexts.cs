@@ -6,9 +6,6 @@ public class GetTexts : MonoBehaviour
 	public int[] textIDs;
 	public int currentID;
 
-	public  GetTexts ()
-	{
-	}
 	void Start() {
 		if (state != Language.updateTextState) {
 			state = Language.updateTextState;

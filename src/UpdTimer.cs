@@ -7,8 +7,6 @@ public class UpdTimer : MonoBehaviour {
 	public static string currentTime;
 	public UILabel label;
 
-	public UpdTimer() {
-	}
 	private void Awake(){
 		instance = this;
 	}
