@@ -69,29 +69,24 @@ public class RaceTests : Play
 	public void ObstacleMovesUpAndTurnsBack()
 	{
 		Load(3);
-		Transform obstacle = GameObject.Find("Obstacle").transform;
-		int frames = 0;
-		while (obstacle.position.y <= 8 && frames++ < 500)
-		{
-			Player.Frame();
-		}
-		while (obstacle.position.y >= 2 && frames++ < 500)
-		{
-			Player.Frame();
-		}
-		Assert.True(frames < 500);
+		Assert.True(MovesUpAndBack(GameObject.Find("Obstacle").transform, 8, 2));
 
 		// One with the default distance of 2 travels most of it before it turns.
-		Transform small = new GameObject("SmallObstacle").AddComponent<ObstacleAnimator>().transform;
-		frames = 0;
-		while (small.position.y <= 1.5f && frames++ < 500)
+		Assert.True(MovesUpAndBack(new GameObject("SmallObstacle").AddComponent<ObstacleAnimator>().transform, 1.5f, 0.5f));
+
+		// Within 500 frames it rises above top and comes back below bottom.
+		static bool MovesUpAndBack(Transform obstacle, float top, float bottom)
 		{
-			Player.Frame();
+			int frames = 0;
+			while (obstacle.position.y <= top && frames++ < 500)
+			{
+				Player.Frame();
+			}
+			while (obstacle.position.y >= bottom && frames++ < 500)
+			{
+				Player.Frame();
+			}
+			return frames < 500;
 		}
-		while (small.position.y >= 0.5f && frames++ < 500)
-		{
-			Player.Frame();
-		}
-		Assert.True(frames < 500);
 	}
 }
